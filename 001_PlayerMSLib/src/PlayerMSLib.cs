@@ -698,6 +698,24 @@ namespace PlayerMSLib
 		/// </summary>
 		[DispId(32), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		public virtual extern bool GetCurrentTimeFrame(ref long start, ref long Stop, ref long now);
+
+		public virtual extern event _DPlayerMSEvents_CurrentTimeEventHandler CurrentTime;
+
+		public virtual extern event _DPlayerMSEvents_StatusChangeEventHandler StatusChange;
+
+		public virtual extern event _DPlayerMSEvents_ButtonDownLEventHandler ButtonDownL;
+
+		public virtual extern event _DPlayerMSEvents_ButtonUpLEventHandler ButtonUpL;
+
+		public virtual extern event _DPlayerMSEvents_ButtonDownREventHandler ButtonDownR;
+
+		public virtual extern event _DPlayerMSEvents_ButtonUpREventHandler ButtonUpR;
+
+		public virtual extern event _DPlayerMSEvents_MouseMoveEventHandler MouseMove;
+
+		public virtual extern event _DPlayerMSEvents_ButtonDblLEventHandler ButtonDblL;
+
+		public virtual extern event _DPlayerMSEvents_ButtonDblREventHandler ButtonDblR;
 	}
 
 	//****************************************************************************/

@@ -634,7 +634,7 @@ namespace BelnoVex
             {
                 if (m_hHandle != IntPtr.Zero)
                 {
-                    Module1.b(m_Burner.b(), m_hHandle.ToPointer());
+                    Module1.b(m_Burner.pk_get_component_interface(), m_hHandle.ToPointer());
                     m_hHandle = IntPtr.Zero;
                 }
             }
@@ -672,7 +672,7 @@ namespace BelnoVex
 		{
             unsafe
             {
-                Module1.d(m_Burner.b(), m_pStruct);
+                Module1.d(m_Burner.pk_get_component_interface(), m_pStruct);
             }
         }
 		
@@ -701,7 +701,7 @@ namespace BelnoVex
             {
                 if (m_hHandle != IntPtr.Zero)
                 {
-                    Module1.a(m_Burner.b(), m_hHandle.ToPointer());
+                    Module1.a(m_Burner.pk_get_component_interface(), m_hHandle.ToPointer());
                     m_hHandle = IntPtr.Zero;
                 }
             }
@@ -737,7 +737,7 @@ namespace BelnoVex
                 // cleared afterwards so the finalizer skips it.
                 if (m_pStruct != 0)
                 {
-                    Module1.e(m_Burner.b(), m_pStruct);
+                    Module1.e(m_Burner.pk_get_component_interface(), m_pStruct);
                     m_pStruct = 0;
                 }
             }
@@ -768,7 +768,7 @@ namespace BelnoVex
             {
                 if (m_pStruct != 0)
                 {
-                    Module1.f(m_Burner.b(), m_pStruct);
+                    Module1.f(m_Burner.pk_get_component_interface(), m_pStruct);
                     m_pStruct = 0;
                 }
             }

@@ -264,9 +264,7 @@ namespace BelnoVex
 				}
 				else
 				{
-					// The native return value is not stored, so last_error keeps whatever an
-					// earlier call left in it.
-					NativeMethods.EnableImageDevice(this.pk_get_component_interface(), value);
+					this.last_error = NativeMethods.EnableImageDevice(this.pk_get_component_interface(), value);
 					// The cache is updated whatever the native call returned.
 					this.imageDeviceEnabled = value;
 				}
@@ -355,7 +353,7 @@ namespace BelnoVex
 		}
 		
 		/// <summary>
-		/// The returned value comes from GetMaxBurnSpeed(-1). When not initialized it returns 0,
+		/// The returned value comes from GetMaxReadSpeed(-1). When not initialized it returns 0,
 		/// which callers cannot tell apart from a real zero speed without GetLastError.
 		/// </summary>
 		public int GetMaxReadSpeed()
@@ -368,18 +366,18 @@ namespace BelnoVex
 			}
 			else
 			{
-				result = this.GetMaxBurnSpeed(-1);
+				result = this.GetMaxReadSpeed(-1);
 			}
 			return result;
 		}
 		
 		/// <summary>
-		/// Delegates to GetMaxReadSpeed(-1) with no initialization check of its own; that overload
+		/// Delegates to GetMaxBurnSpeed(-1) with no initialization check of its own; that overload
 		/// handles the check.
 		/// </summary>
 		public int GetMaxBurnSpeed()
 		{
-			return this.GetMaxReadSpeed(-1);
+			return this.GetMaxBurnSpeed(-1);
 		}
 		
 		[return: MarshalAs(UnmanagedType.U1)]
