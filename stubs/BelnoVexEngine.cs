@@ -136,6 +136,11 @@ namespace BelnoVex
 			return block;
 		}
 
+		internal static void Free(void* block)
+		{
+			Marshal.FreeHGlobal((IntPtr)block);
+		}
+
 		internal static int EnableImageDevice(NativeComponent* c, bool enable)
 		{
 			Find(c).imageDevice = enable;
@@ -575,6 +580,9 @@ namespace BelnoVex
 	/// </summary>
 	internal static unsafe class Module1
 	{
+		/// <summary>
+		/// Where the engine would free a structure a second time, the stand-in throws.
+		/// </summary>
 		static void Release(NativeComponent* c, long handle)
 		{
 			Engine engine = NativeMethods.Find(c);
@@ -582,7 +590,10 @@ namespace BelnoVex
 			{
 				lock (NativeMethods.engines)
 				{
-					engine.handles.Remove(handle);
+					if (!engine.handles.Remove(handle))
+					{
+						throw new InvalidOperationException("Released twice.");
+					}
 				}
 			}
 		}

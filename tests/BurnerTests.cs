@@ -54,10 +54,13 @@ public class BurnerTests : IDisposable
         using (ExtendedDeviceCapabilities extended = burner.GetExtendedDeviceCapabilities())
         {
             Assert.NotNull(extended);
+            extended.Dispose();
         }
 
         burner.ImageDeviceEnabled = false;
         Assert.Null(burner.GetDeviceInformationEx());
+        Assert.True(burner.EnableImageDevice(true));
+        Assert.True(burner.ImageDeviceEnabled);
     }
 
     [Fact]

@@ -665,14 +665,18 @@ namespace BelnoVex
 		
 		
 		/// <summary>
-		/// Unlike the other wrappers, it has no zero check and does not clear the field, so every
-		/// call, the finalizer included, releases again.
+		/// Like the other wrappers, it releases only a non-zero value and clears it, so a second
+		/// call, or the finalizer after Dispose, does nothing.
 		/// </summary>
 		public virtual void Dispose()
 		{
             unsafe
             {
-                Module1.d(m_Burner.pk_get_component_interface(), m_pStruct);
+                if (m_pStruct != 0)
+                {
+                    Module1.d(m_Burner.pk_get_component_interface(), m_pStruct);
+                    m_pStruct = 0;
+                }
             }
         }
 		

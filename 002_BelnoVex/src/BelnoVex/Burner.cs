@@ -168,6 +168,7 @@ namespace BelnoVex
 				}
 				else
 				{
+					this.imageDeviceEnabled = Enable;
 					result = true;
 				}
 			}
@@ -265,8 +266,10 @@ namespace BelnoVex
 				else
 				{
 					this.last_error = NativeMethods.EnableImageDevice(this.pk_get_component_interface(), value);
-					// The cache is updated whatever the native call returned.
-					this.imageDeviceEnabled = value;
+					if (this.last_error == 0)
+					{
+						this.imageDeviceEnabled = value;
+					}
 				}
 			}
 		}
@@ -649,6 +652,7 @@ namespace BelnoVex
 					}
 					result = array;
 				}
+				NativeMethods.Free(ptr);
 			}
 			return result;
 		}
