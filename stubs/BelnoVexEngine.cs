@@ -13,19 +13,19 @@ using System.Runtime.InteropServices;
 using BelnoVex;
 
 // Native types the wrapper only holds pointers to.
-internal struct cu
+internal struct NativeOwner
 {
 }
 
-internal struct ci
+internal struct NativeItem
 {
 }
 
-internal struct cj
+internal struct NativeError
 {
 }
 
-internal struct aj
+internal struct NativeData
 {
 }
 
@@ -572,23 +572,17 @@ namespace BelnoVex
 		{
 			return 0;
 		}
-	}
 
-	/// <summary>
-	/// The engine's release calls for what it handed out, and the copy and destroy hooks of its
-	/// native records.
-	/// </summary>
-	internal static unsafe class Module1
-	{
 		/// <summary>
-		/// Where the engine would free a structure a second time, the stand-in throws.
+		/// Gives back what the engine handed out; where the engine would free a structure a
+		/// second time, the stand-in throws.
 		/// </summary>
 		static void Release(NativeComponent* c, long handle)
 		{
-			Engine engine = NativeMethods.Find(c);
+			Engine engine = Find(c);
 			if (engine != null)
 			{
-				lock (NativeMethods.engines)
+				lock (engines)
 				{
 					if (!engine.handles.Remove(handle))
 					{
@@ -598,42 +592,40 @@ namespace BelnoVex
 			}
 		}
 
-		// Disk sessions.
-		internal static void a(NativeComponent* c, void* hndl)
+		internal static void ReleaseDiskSession(NativeComponent* c, void* hndl)
 		{
 			Release(c, (long)hndl);
 		}
 
-		// Disk directories.
-		internal static void b(NativeComponent* c, void* hndl)
+		internal static void ReleaseDiskDirectory(NativeComponent* c, void* hndl)
 		{
 			Release(c, (long)hndl);
 		}
 
-		// Extended device capabilities.
-		internal static void d(NativeComponent* c, int pstructptr)
+		internal static void ReleaseExtendedDeviceCapabilities(NativeComponent* c, int pstructptr)
 		{
 			Release(c, pstructptr);
 		}
 
-		// CD-Text.
-		internal static void e(NativeComponent* c, int pstructptr)
+		internal static void ReleaseCDText(NativeComponent* c, int pstructptr)
 		{
 			Release(c, pstructptr);
 		}
 
-		// Network tags.
-		internal static void f(NativeComponent* c, int pstructptr)
+		internal static void ReleaseNetworkTags(NativeComponent* c, int pstructptr)
 		{
 			Release(c, pstructptr);
 		}
 
-		internal static void a<T>(T* destination, T* source) where T : unmanaged
+		/// <summary>
+		/// The copy and destroy hooks of the engine's native records.
+		/// </summary>
+		internal static void Copy<T>(T* destination, T* source) where T : unmanaged
 		{
 			*destination = *source;
 		}
 
-		internal static void hu(NativeBlock* block)
+		internal static void DestroyBlock(NativeBlock* block)
 		{
 			*block = default(NativeBlock);
 		}

@@ -11,17 +11,17 @@ using BelnoVex;
 /// </summary>
 internal class ListSelectionForm : Form
 {
-    private unsafe cu* m_pOwner;
+    private unsafe NativeOwner* m_pOwner;
     private int m_nCount;
-    private unsafe ci* m_pItem;
-    private unsafe cj* m_pError;
+    private unsafe NativeItem* m_pItem;
+    private unsafe NativeError* m_pError;
     private Label m_lblFirst;
     private Label m_lblSecond;
     private ListView m_lvItems;
     private Button m_btnFirst;
     private Button m_btnSecond;
     private bool m_bFlag;
-    private unsafe aj* m_pData;
+    private unsafe NativeData* m_pData;
 }
 
 /// <summary>
@@ -30,14 +30,14 @@ internal class ListSelectionForm : Form
 /// </summary>
 internal class NativeErrorException : Exception
 {
-    private unsafe cj* m_pError;
+    private unsafe NativeError* m_pError;
 
-    public unsafe NativeErrorException(cj* pError)
+    public unsafe NativeErrorException(NativeError* pError)
     {
         m_pError = pError;
     }
 
-    public unsafe cj* GetError()
+    public unsafe NativeError* GetError()
     {
         return m_pError;
     }
@@ -53,7 +53,7 @@ internal struct NativeRecord
     [SpecialName]
     public unsafe static void MarshalCopy(NativeRecord* pDestination, NativeRecord* pSource)
     {
-        Module1.a(pDestination, pSource);
+        NativeMethods.Copy(pDestination, pSource);
     }
 }
 
@@ -63,7 +63,7 @@ internal struct NativeEntry
     [SpecialName]
     public unsafe static void MarshalCopy(NativeEntry* pDestination, NativeEntry* pSource)
     {
-        Module1.a(pDestination, pSource);
+        NativeMethods.Copy(pDestination, pSource);
     }
 }
 
@@ -77,7 +77,7 @@ internal struct NativeBlock
     [SpecialName]
     public unsafe static void MarshalCopy(NativeBlock* pDestination, NativeBlock* pSource)
     {
-        Module1.a(pDestination, pSource);
+        NativeMethods.Copy(pDestination, pSource);
     }
 
     /// <summary>
@@ -87,6 +87,6 @@ internal struct NativeBlock
     [SpecialName]
     public unsafe static void MarshalDestroy(NativeBlock* pBlock)
     {
-        Module1.hu(pBlock);
+        NativeMethods.DestroyBlock(pBlock);
     }
 }

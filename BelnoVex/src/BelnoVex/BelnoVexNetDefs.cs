@@ -634,7 +634,7 @@ namespace BelnoVex
             {
                 if (m_hHandle != IntPtr.Zero)
                 {
-                    Module1.b(m_Burner.pk_get_component_interface(), m_hHandle.ToPointer());
+                    NativeMethods.ReleaseDiskDirectory(m_Burner.pk_get_component_interface(), m_hHandle.ToPointer());
                     m_hHandle = IntPtr.Zero;
                 }
             }
@@ -674,7 +674,7 @@ namespace BelnoVex
             {
                 if (m_pStruct != 0)
                 {
-                    Module1.d(m_Burner.pk_get_component_interface(), m_pStruct);
+                    NativeMethods.ReleaseExtendedDeviceCapabilities(m_Burner.pk_get_component_interface(), m_pStruct);
                     m_pStruct = 0;
                 }
             }
@@ -705,7 +705,7 @@ namespace BelnoVex
             {
                 if (m_hHandle != IntPtr.Zero)
                 {
-                    Module1.a(m_Burner.pk_get_component_interface(), m_hHandle.ToPointer());
+                    NativeMethods.ReleaseDiskSession(m_Burner.pk_get_component_interface(), m_hHandle.ToPointer());
                     m_hHandle = IntPtr.Zero;
                 }
             }
@@ -741,7 +741,7 @@ namespace BelnoVex
                 // cleared afterwards so the finalizer skips it.
                 if (m_pStruct != 0)
                 {
-                    Module1.e(m_Burner.pk_get_component_interface(), m_pStruct);
+                    NativeMethods.ReleaseCDText(m_Burner.pk_get_component_interface(), m_pStruct);
                     m_pStruct = 0;
                 }
             }
@@ -772,7 +772,7 @@ namespace BelnoVex
             {
                 if (m_pStruct != 0)
                 {
-                    Module1.f(m_Burner.pk_get_component_interface(), m_pStruct);
+                    NativeMethods.ReleaseNetworkTags(m_Burner.pk_get_component_interface(), m_pStruct);
                     m_pStruct = 0;
                 }
             }
