@@ -243,17 +243,17 @@ namespace BelnoVex
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				bool object_initialized;
+				bool result;
 				if (!this.object_initialized)
 				{
 					this.last_error = 1;
-					object_initialized = false;
+					result = false;
 				}
 				else
 				{
-					object_initialized = this.imageDeviceEnabled;
+					result = this.imageDeviceEnabled;
 				}
-				return object_initialized;
+				return result;
 			}
 			[param: In]
 			[param: MarshalAs(UnmanagedType.U1)]
@@ -1315,13 +1315,13 @@ namespace BelnoVex
 		/// has no handlers would throw.
 		/// </summary>
 		[SpecialName]
-		protected void raise_TextEvent(object i1, TextEventArgs i2)
+		protected void raise_TextEvent(object sender, TextEventArgs e)
 		{
 			// The field is read twice, so a handler removed on another thread between the check
 			// and the call can leave the second read null.
 			if (this.TextEvent != null)
 			{
-				this.TextEvent(i1, i2);
+				this.TextEvent(sender, e);
 			}
 		}
 		
@@ -1335,190 +1335,190 @@ namespace BelnoVex
 		}
 		
 		[SpecialName]
-		protected void raise_CreateDirEvent(object i1, CreateDirEventArgs i2)
+		protected void raise_CreateDirEvent(object sender, CreateDirEventArgs e)
 		{
 			if (this.CreateDirEvent != null)
 			{
-				this.CreateDirEvent(i1, i2);
+				this.CreateDirEvent(sender, e);
 			}
 		}
 		
 		[SpecialName]
-		protected void raise_AudioDecoderEvent(object i1, AudioDecoderEventArgs i2)
+		protected void raise_AudioDecoderEvent(object sender, AudioDecoderEventArgs e)
 		{
 			if (this.AudioDecoderEvent != null)
 			{
-				this.AudioDecoderEvent(i1, i2);
+				this.AudioDecoderEvent(sender, e);
 			}
 		}
 		
 		[SpecialName]
-		protected void raise_VerifyFileEvent(object i1, VerifyFileEventArgs i2)
+		protected void raise_VerifyFileEvent(object sender, VerifyFileEventArgs e)
 		{
 			if (this.VerifyFileEvent != null)
 			{
-				this.VerifyFileEvent(i1, i2);
+				this.VerifyFileEvent(sender, e);
 			}
 		}
 		
 		[SpecialName]
-		protected void raise_RemoveFileEvent(object i1, RemoveFileEventArgs i2)
+		protected void raise_RemoveFileEvent(object sender, RemoveFileEventArgs e)
 		{
 			if (this.RemoveFileEvent != null)
 			{
-				this.RemoveFileEvent(i1, i2);
+				this.RemoveFileEvent(sender, e);
 			}
 		}
 		
 		[SpecialName]
-		protected void raise_FinalizeEvent(object i1, EventArgs i2)
+		protected void raise_FinalizeEvent(object sender, EventArgs e)
 		{
 			if (this.FinalizeEvent != null)
 			{
-				this.FinalizeEvent(i1, i2);
+				this.FinalizeEvent(sender, e);
 			}
 		}
 		
 		[SpecialName]
-		protected void raise_AudioDecodeDoneEvent(object i1, AudioDecodeDoneEventArgs i2)
+		protected void raise_AudioDecodeDoneEvent(object sender, AudioDecodeDoneEventArgs e)
 		{
 			if (this.AudioDecodeDoneEvent != null)
 			{
-				this.AudioDecodeDoneEvent(i1, i2);
+				this.AudioDecodeDoneEvent(sender, e);
 			}
 		}
 		
 		[SpecialName]
-		protected void raise_VideoScannerEvent(object i1, VideoScannerEventArgs i2)
+		protected void raise_VideoScannerEvent(object sender, VideoScannerEventArgs e)
 		{
 			if (this.VideoScannerEvent != null)
 			{
-				this.VideoScannerEvent(i1, i2);
+				this.VideoScannerEvent(sender, e);
 			}
 		}
 		
 		[SpecialName]
-		protected void raise_VideoScanDoneEvent(object i1, VideoScanDoneEventArgs i2)
+		protected void raise_VideoScanDoneEvent(object sender, VideoScanDoneEventArgs e)
 		{
 			if (this.VideoScanDoneEvent != null)
 			{
-				this.VideoScanDoneEvent(i1, i2);
+				this.VideoScanDoneEvent(sender, e);
 			}
 		}
 		
 		[SpecialName]
-		protected void raise_StartVerifyEvent(object i1, EventArgs i2)
+		protected void raise_StartVerifyEvent(object sender, EventArgs e)
 		{
 			if (this.StartVerifyEvent != null)
 			{
-				this.StartVerifyEvent(i1, i2);
+				this.StartVerifyEvent(sender, e);
 			}
 		}
 		
 		[SpecialName]
-		protected void raise_ProcessEvent(object i1, ProcessEventArgs i2)
+		protected void raise_ProcessEvent(object sender, ProcessEventArgs e)
 		{
 			if (this.ProcessEvent != null)
 			{
-				this.ProcessEvent(i1, i2);
+				this.ProcessEvent(sender, e);
 			}
 		}
 		
 		/// <summary>
 		/// Lets other classes in this assembly report errors through this instance's GetLastError.
 		/// </summary>
-		internal void pk_set_last_error(int le)
+		internal void pk_set_last_error(int lastError)
 		{
-			this.last_error = le;
+			this.last_error = lastError;
 		}
 		
 		[SpecialName]
-		protected void raise_InfoTextEvent(object i1, InfoTextEventArgs i2)
+		protected void raise_InfoTextEvent(object sender, InfoTextEventArgs e)
 		{
 			if (this.InfoTextEvent != null)
 			{
-				this.InfoTextEvent(i1, i2);
+				this.InfoTextEvent(sender, e);
 			}
 		}
 		
 		[SpecialName]
-		protected void raise_AddFileEvent(object i1, AddFileEventArgs i2)
+		protected void raise_AddFileEvent(object sender, AddFileEventArgs e)
 		{
 			if (this.AddFileEvent != null)
 			{
-				this.AddFileEvent(i1, i2);
+				this.AddFileEvent(sender, e);
 			}
 		}
 		
 		[SpecialName]
-		protected void raise_DRMLicenseEvent(object i1, DRMLicenseEventArgs i2)
+		protected void raise_DRMLicenseEvent(object sender, DRMLicenseEventArgs e)
 		{
 			if (this.DRMLicenseEvent != null)
 			{
-				this.DRMLicenseEvent(i1, i2);
+				this.DRMLicenseEvent(sender, e);
 			}
 		}
 		
 		[SpecialName]
-		protected void raise_BurnFileEvent(object i1, BurnFileEventArgs i2)
+		protected void raise_BurnFileEvent(object sender, BurnFileEventArgs e)
 		{
 			if (this.BurnFileEvent != null)
 			{
-				this.BurnFileEvent(i1, i2);
+				this.BurnFileEvent(sender, e);
 			}
 		}
 		
 		[SpecialName]
-		protected void raise_BurnDoneEvent(object i1, BurnDoneEventArgs i2)
+		protected void raise_BurnDoneEvent(object sender, BurnDoneEventArgs e)
 		{
 			if (this.BurnDoneEvent != null)
 			{
-				this.BurnDoneEvent(i1, i2);
+				this.BurnDoneEvent(sender, e);
 			}
 		}
 		
 		[SpecialName]
-		protected void raise_JobDoneEvent(object i1, EventArgs i2)
+		protected void raise_JobDoneEvent(object sender, EventArgs e)
 		{
 			if (this.JobDoneEvent != null)
 			{
-				this.JobDoneEvent(i1, i2);
+				this.JobDoneEvent(sender, e);
 			}
 		}
 		
 		[SpecialName]
-		protected void raise_EraseDoneEvent(object i1, EraseDoneEventArgs i2)
+		protected void raise_EraseDoneEvent(object sender, EraseDoneEventArgs e)
 		{
 			if (this.EraseDoneEvent != null)
 			{
-				this.EraseDoneEvent(i1, i2);
+				this.EraseDoneEvent(sender, e);
 			}
 		}
 		
 		[SpecialName]
-		protected void raise_VerifyErrorEvent(object i1, VerifyErrorEventArgs i2)
+		protected void raise_VerifyErrorEvent(object sender, VerifyErrorEventArgs e)
 		{
 			if (this.VerifyErrorEvent != null)
 			{
-				this.VerifyErrorEvent(i1, i2);
+				this.VerifyErrorEvent(sender, e);
 			}
 		}
 		
 		[SpecialName]
-		protected void raise_VerifyDoneEvent(object i1, VerifyDoneEventArgs i2)
+		protected void raise_VerifyDoneEvent(object sender, VerifyDoneEventArgs e)
 		{
 			if (this.VerifyDoneEvent != null)
 			{
-				this.VerifyDoneEvent(i1, i2);
+				this.VerifyDoneEvent(sender, e);
 			}
 		}
 		
 		[SpecialName]
-		protected void raise_DRMEvent(object i1, DRMEventArgs i2)
+		protected void raise_DRMEvent(object sender, DRMEventArgs e)
 		{
 			if (this.DRMEvent != null)
 			{
-				this.DRMEvent(i1, i2);
+				this.DRMEvent(sender, e);
 			}
 		}
 		
