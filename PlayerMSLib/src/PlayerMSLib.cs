@@ -129,7 +129,7 @@ namespace PlayerMSLib
 				184, 60, 131, 86
 			});
 			m_ConnectionPointContainer.FindConnectionPoint(ref iid, out cp);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)cp;
+			m_ConnectionPoint = cp;
 			// Each entry is one advised sink helper holding exactly one handler.
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}

@@ -354,12 +354,12 @@ namespace BelnoVex
         /// </summary>
         public FileDateTime()
         {
-            Year = (SByte)1;
-            Month = (SByte)1;
-            Day = (SByte)1;
-            Hour = (SByte)1;
-            Minute = (SByte)1;
-            Second = (SByte)1;
+            Year = 1;
+            Month = 1;
+            Day = 1;
+            Hour = 1;
+            Minute = 1;
+            Second = 1;
         }
     }
 

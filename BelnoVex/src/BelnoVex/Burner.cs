@@ -620,9 +620,7 @@ namespace BelnoVex
 		/// </summary>
 		public unsafe byte[] ReadSectors([In] int nIndex, [In] int nLba, [In] int nCount, [In] ImageFormat Format, [In] int buff_length)
 		{
-			int num;
 			byte[] result;
-			byte[] array = null;
 			if (!this.object_initialized)
 			{
 				this.last_error = 1;
@@ -635,22 +633,21 @@ namespace BelnoVex
 				byte* ptr = (byte*)NativeMethods.Allocate((uint)buff_length);
 				// Format is narrowed to sbyte because the native call takes a one-byte format
 				// code.
-				this.last_error = NativeMethods.ReadSectors(this.component_interface, nIndex, nLba, nCount, (sbyte)Format, (void*)ptr, buff_length);
+				this.last_error = NativeMethods.ReadSectors(this.component_interface, nIndex, nLba, nCount, (sbyte)Format, ptr, buff_length);
 				if (this.last_error != 0)
 				{
 					result = null;
 				}
 				else
 				{
-					array = new byte[buff_length];
+					result = new byte[buff_length];
 					// Every byte up to buff_length is copied, not just the bytes the read filled.
 					// For example, a 4096-byte buffer for a single 2048-byte sector still yields a
 					// 4096-byte array.
-					for (num = 0; num < buff_length; num++)
+					for (int num = 0; num < buff_length; num++)
 					{
-						array[num] = *(byte*)((long)ptr + (long)num);
+						result[num] = ptr[num];
 					}
-					result = array;
 				}
 				NativeMethods.Free(ptr);
 			}
