@@ -68,7 +68,7 @@ namespace BelnoVex
 		/// </summary>
 		internal int Drive(int index)
 		{
-			if (this.imageDevice && (index == 0 || index == -1))
+			if (this.imageDevice && (index == 0 || index == (int)DeviceIndex.Current))
 			{
 				return 0;
 			}
@@ -258,7 +258,7 @@ namespace BelnoVex
 
 		internal static int ConvertSpeedFromKBPerSec(NativeComponent* c, int speedInKBPerSec, float* speedInX)
 		{
-			int status = Find(c).Drive(-1);
+			int status = Find(c).Drive((int)DeviceIndex.Current);
 			if (status == 0)
 			{
 				*speedInX = (float)speedInKBPerSec / Engine.SpeedX1;
@@ -334,7 +334,7 @@ namespace BelnoVex
 		internal static int Prepare(NativeComponent* c)
 		{
 			Engine engine = Find(c);
-			int status = engine.Drive(-1);
+			int status = engine.Drive((int)DeviceIndex.Current);
 			if (status == 0 && engine.project == Engine.NoProject)
 			{
 				status = (int)ErrorCode.SdkErrorBadRequest;
@@ -378,7 +378,7 @@ namespace BelnoVex
 		internal static int Erase(NativeComponent* c, bool fast, bool eject)
 		{
 			Engine engine = Find(c);
-			int status = engine.Drive(-1);
+			int status = engine.Drive((int)DeviceIndex.Current);
 			if (status != 0)
 			{
 				return status;
@@ -388,7 +388,7 @@ namespace BelnoVex
 			engine.sink->JobDoneEvent();
 			if (eject)
 			{
-				EjectDevice(c, -1, true);
+				EjectDevice(c, (int)DeviceIndex.Current, true);
 			}
 			return 0;
 		}
@@ -477,7 +477,7 @@ namespace BelnoVex
 
 		internal static int PlayAudioTrack(NativeComponent* c, short track)
 		{
-			return FindTrack(Find(c), -1, track);
+			return FindTrack(Find(c), (int)DeviceIndex.Current, track);
 		}
 
 		internal static int CloseSession(NativeComponent* c, int index)

@@ -127,10 +127,10 @@ namespace BelnoVex
 			bool result;
 			if (!this.object_initialized)
 			{
-				// A code of 1 is the wrapper's own "not initialized" result and is set without
-				// touching native code. Every public member in this class follows the same
+				// SdkErrorNotAllowed is also the wrapper's own "not initialized" result and is set
+				// without touching native code. Every public member in this class follows the same
 				// pattern.
-				this.last_error = 1;
+				this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 				result = false;
 			}
 			else
@@ -156,7 +156,7 @@ namespace BelnoVex
 			bool result;
 			if (!this.object_initialized)
 			{
-				this.last_error = 1;
+				this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 				result = false;
 			}
 			else
@@ -187,7 +187,7 @@ namespace BelnoVex
 			{
 				if (!this.object_initialized)
 				{
-					this.last_error = 1;
+					this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 				}
 				else
 				{
@@ -207,11 +207,11 @@ namespace BelnoVex
 			{
 				if (!this.object_initialized)
 				{
-					this.last_error = 1;
+					this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 				}
 				else
 				{
-					this.last_error = NativeMethods.SetReadSpeed(this.component_interface, -1, (uint)value);
+					this.last_error = NativeMethods.SetReadSpeed(this.component_interface, (int)DeviceIndex.Current, (uint)value);
 				}
 			}
 		}
@@ -226,11 +226,11 @@ namespace BelnoVex
 			{
 				if (!this.object_initialized)
 				{
-					this.last_error = 1;
+					this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 				}
 				else
 				{
-					this.last_error = NativeMethods.SetBurnSpeed(this.component_interface, -1, (uint)value);
+					this.last_error = NativeMethods.SetBurnSpeed(this.component_interface, (int)DeviceIndex.Current, (uint)value);
 				}
 			}
 		}
@@ -246,7 +246,7 @@ namespace BelnoVex
 				bool result;
 				if (!this.object_initialized)
 				{
-					this.last_error = 1;
+					this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 					result = false;
 				}
 				else
@@ -261,7 +261,7 @@ namespace BelnoVex
 			{
 				if (!this.object_initialized)
 				{
-					this.last_error = 1;
+					this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 				}
 				else
 				{
@@ -279,12 +279,12 @@ namespace BelnoVex
 			DeviceInformation result;
 			if (!this.object_initialized)
 			{
-				this.last_error = 1;
+				this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 				result = null;
 			}
 			else
 			{
-				result = this.GetDeviceInformation(-1);
+				result = this.GetDeviceInformation((int)DeviceIndex.Current);
 			}
 			return result;
 		}
@@ -295,7 +295,7 @@ namespace BelnoVex
 			bool result;
 			if (!this.object_initialized)
 			{
-				this.last_error = 1;
+				this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 				result = false;
 			}
 			else
@@ -319,12 +319,12 @@ namespace BelnoVex
 		/// </summary>
 		public Capabilities GetDeviceCapabilities()
 		{
-			return this.GetDeviceCapabilities(-1);
+			return this.GetDeviceCapabilities((int)DeviceIndex.Current);
 		}
 		
 		public ExtendedDeviceCapabilities GetExtendedDeviceCapabilities()
 		{
-			return this.GetExtendedDeviceCapabilities(-1);
+			return this.GetExtendedDeviceCapabilities((int)DeviceIndex.Current);
 		}
 		
 		/// <summary>
@@ -335,7 +335,7 @@ namespace BelnoVex
 		{
 			if (!this.object_initialized)
 			{
-				this.last_error = 1;
+				this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 			}
 			else
 			{
@@ -347,7 +347,7 @@ namespace BelnoVex
 		{
 			if (!this.object_initialized)
 			{
-				this.last_error = 1;
+				this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 			}
 			else
 			{
@@ -364,12 +364,12 @@ namespace BelnoVex
 			int result;
 			if (!this.object_initialized)
 			{
-				this.last_error = 1;
+				this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 				result = 0;
 			}
 			else
 			{
-				result = this.GetMaxReadSpeed(-1);
+				result = this.GetMaxReadSpeed((int)DeviceIndex.Current);
 			}
 			return result;
 		}
@@ -380,7 +380,7 @@ namespace BelnoVex
 		/// </summary>
 		public int GetMaxBurnSpeed()
 		{
-			return this.GetMaxBurnSpeed(-1);
+			return this.GetMaxBurnSpeed((int)DeviceIndex.Current);
 		}
 		
 		[return: MarshalAs(UnmanagedType.U1)]
@@ -389,7 +389,7 @@ namespace BelnoVex
 			bool result;
 			if (!this.object_initialized)
 			{
-				this.last_error = 1;
+				this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 				result = false;
 			}
 			else
@@ -413,7 +413,7 @@ namespace BelnoVex
 			bool result;
 			if (!this.object_initialized)
 			{
-				this.last_error = 1;
+				this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 				result = false;
 			}
 			else
@@ -436,7 +436,7 @@ namespace BelnoVex
 		[return: MarshalAs(UnmanagedType.U1)]
 		public bool EjectDevice()
 		{
-			return this.EjectDevice(-1);
+			return this.EjectDevice((int)DeviceIndex.Current);
 		}
 		
 		[return: MarshalAs(UnmanagedType.U1)]
@@ -445,7 +445,7 @@ namespace BelnoVex
 			bool result;
 			if (!this.object_initialized)
 			{
-				this.last_error = 1;
+				this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 				result = false;
 			}
 			else
@@ -467,13 +467,13 @@ namespace BelnoVex
 		[return: MarshalAs(UnmanagedType.U1)]
 		public bool CloseDevice()
 		{
-			return this.CloseDevice(-1);
+			return this.CloseDevice((int)DeviceIndex.Current);
 		}
 		
 		[return: MarshalAs(UnmanagedType.U1)]
 		public bool LockMedium([In] [MarshalAs(UnmanagedType.U1)] bool Lock)
 		{
-			return this.LockMedium(-1, Lock);
+			return this.LockMedium((int)DeviceIndex.Current, Lock);
 		}
 		
 		[return: MarshalAs(UnmanagedType.U1)]
@@ -482,7 +482,7 @@ namespace BelnoVex
 			bool result;
 			if (!this.object_initialized)
 			{
-				this.last_error = 1;
+				this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 				result = false;
 			}
 			else
@@ -506,12 +506,12 @@ namespace BelnoVex
 			bool result;
 			if (!this.object_initialized)
 			{
-				this.last_error = 1;
+				this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 				result = false;
 			}
 			else
 			{
-				result = this.IsDeviceReady(-1);
+				result = this.IsDeviceReady((int)DeviceIndex.Current);
 			}
 			return result;
 		}
@@ -522,7 +522,7 @@ namespace BelnoVex
 			bool result;
 			if (!this.object_initialized)
 			{
-				this.last_error = 1;
+				this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 				result = false;
 			}
 			else
@@ -549,7 +549,7 @@ namespace BelnoVex
 			bool result;
 			if (!this.object_initialized)
 			{
-				this.last_error = 1;
+				this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 				result = false;
 			}
 			else
@@ -570,7 +570,7 @@ namespace BelnoVex
 		[return: MarshalAs(UnmanagedType.U1)]
 		public bool CloseSession()
 		{
-			return this.CloseSession(-1);
+			return this.CloseSession((int)DeviceIndex.Current);
 		}
 		
 		/// <summary>
@@ -582,12 +582,12 @@ namespace BelnoVex
 			SessionInfo result;
 			if (!this.object_initialized)
 			{
-				this.last_error = 1;
+				this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 				result = null;
 			}
 			else
 			{
-				result = this.GetSessionInfo(-1, Session);
+				result = this.GetSessionInfo((int)DeviceIndex.Current, Session);
 			}
 			return result;
 		}
@@ -597,19 +597,19 @@ namespace BelnoVex
 			TrackInfo result;
 			if (!this.object_initialized)
 			{
-				this.last_error = 1;
+				this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 				result = null;
 			}
 			else
 			{
-				result = this.GetTrackInfo(-1, Track);
+				result = this.GetTrackInfo((int)DeviceIndex.Current, Track);
 			}
 			return result;
 		}
 		
 		public MediumInfo GetMediumInfo()
 		{
-			return this.GetMediumInfo(-1);
+			return this.GetMediumInfo((int)DeviceIndex.Current);
 		}
 		
 		/// <summary>
@@ -623,7 +623,7 @@ namespace BelnoVex
 			byte[] result;
 			if (!this.object_initialized)
 			{
-				this.last_error = 1;
+				this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 				result = null;
 			}
 			else
@@ -656,17 +656,17 @@ namespace BelnoVex
 		
 		public Speed[] GetPossibleBurnSpeeds()
 		{
-			return this.GetPossibleBurnSpeeds(-1);
+			return this.GetPossibleBurnSpeeds((int)DeviceIndex.Current);
 		}
 		
 		public Speed[] GetPossibleReadSpeeds()
 		{
-			return this.GetPossibleReadSpeeds(-1);
+			return this.GetPossibleReadSpeeds((int)DeviceIndex.Current);
 		}
 		
 		public ExtendedDeviceInformation GetDeviceInformationEx()
 		{
-			return this.GetDeviceInformationEx(-1);
+			return this.GetDeviceInformationEx((int)DeviceIndex.Current);
 		}
 		
 		/// <summary>
@@ -678,7 +678,7 @@ namespace BelnoVex
 			bool result;
 			if (!this.object_initialized)
 			{
-				this.last_error = 1;
+				this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 				result = false;
 			}
 			else
@@ -699,7 +699,7 @@ namespace BelnoVex
 		[return: MarshalAs(UnmanagedType.U1)]
 		public bool SetRegionalCode([In] int RPC)
 		{
-			return this.SetRegionalCode(-1, RPC);
+			return this.SetRegionalCode((int)DeviceIndex.Current, RPC);
 		}
 		
 		[return: MarshalAs(UnmanagedType.U1)]
@@ -708,7 +708,7 @@ namespace BelnoVex
 			bool result;
 			if (!this.object_initialized)
 			{
-				this.last_error = 1;
+				this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 				result = false;
 			}
 			else
@@ -735,7 +735,7 @@ namespace BelnoVex
 			bool result;
 			if (!this.object_initialized)
 			{
-				this.last_error = 1;
+				this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 				result = false;
 			}
 			else
@@ -765,7 +765,7 @@ namespace BelnoVex
 			bool result;
 			if (!this.object_initialized)
 			{
-				this.last_error = 1;
+				this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 				result = false;
 			}
 			else
@@ -789,7 +789,7 @@ namespace BelnoVex
 			bool result;
 			if (!this.object_initialized)
 			{
-				this.last_error = 1;
+				this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 				result = false;
 			}
 			else
@@ -813,7 +813,7 @@ namespace BelnoVex
 			bool result;
 			if (!this.object_initialized)
 			{
-				this.last_error = 1;
+				this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 				result = false;
 			}
 			else
@@ -839,7 +839,7 @@ namespace BelnoVex
 			bool result;
 			if (!this.object_initialized)
 			{
-				this.last_error = 1;
+				this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 				result = false;
 			}
 			else
@@ -863,7 +863,7 @@ namespace BelnoVex
 			bool result;
 			if (!this.object_initialized)
 			{
-				this.last_error = 1;
+				this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 				result = false;
 			}
 			else
@@ -887,7 +887,7 @@ namespace BelnoVex
 			bool result;
 			if (!this.object_initialized)
 			{
-				this.last_error = 1;
+				this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 				result = false;
 			}
 			else
@@ -937,7 +937,7 @@ namespace BelnoVex
 			int result;
 			if (!this.object_initialized)
 			{
-				this.last_error = 1;
+				this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 				result = 0;
 			}
 			else
@@ -953,7 +953,7 @@ namespace BelnoVex
 			bool result;
 			if (!this.object_initialized)
 			{
-				this.last_error = 1;
+				this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 				result = false;
 			}
 			else
@@ -973,12 +973,12 @@ namespace BelnoVex
 		
 		public DiskSession OpenDiskSession([In] int TrackNumber)
 		{
-			return this.OpenDiskSession(-1, TrackNumber, FileSystems.Unknown);
+			return this.OpenDiskSession((int)DeviceIndex.Current, TrackNumber, FileSystems.Unknown);
 		}
 		
 		public DiskSession OpenDiskSession([In] int TrackNumber, [In] FileSystems fsType)
 		{
-			return this.OpenDiskSession(-1, TrackNumber, fsType);
+			return this.OpenDiskSession((int)DeviceIndex.Current, TrackNumber, fsType);
 		}
 		
 		/// <summary>
@@ -992,7 +992,7 @@ namespace BelnoVex
 				GeneralOptions result;
 				if (!this.object_initialized)
 				{
-					this.last_error = 1;
+					this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 					result = null;
 				}
 				else
@@ -1010,7 +1010,7 @@ namespace BelnoVex
 				ISOExOptions result;
 				if (!this.object_initialized)
 				{
-					this.last_error = 1;
+					this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 					result = null;
 				}
 				else
@@ -1028,7 +1028,7 @@ namespace BelnoVex
 				BootOptions result;
 				if (!this.object_initialized)
 				{
-					this.last_error = 1;
+					this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 					result = null;
 				}
 				else
@@ -1046,7 +1046,7 @@ namespace BelnoVex
 				UDFOptions result;
 				if (!this.object_initialized)
 				{
-					this.last_error = 1;
+					this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 					result = null;
 				}
 				else
@@ -1064,7 +1064,7 @@ namespace BelnoVex
 				DVDVideoOptions result;
 				if (!this.object_initialized)
 				{
-					this.last_error = 1;
+					this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 					result = null;
 				}
 				else
@@ -1082,7 +1082,7 @@ namespace BelnoVex
 				CompressEncryptOptions result;
 				if (!this.object_initialized)
 				{
-					this.last_error = 1;
+					this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 					result = null;
 				}
 				else
@@ -1105,7 +1105,7 @@ namespace BelnoVex
 			{
 				if (!this.object_initialized)
 				{
-					this.last_error = 1;
+					this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 				}
 				else
 				{
@@ -1124,7 +1124,7 @@ namespace BelnoVex
 			bool result;
 			if (!this.object_initialized)
 			{
-				this.last_error = 1;
+				this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 				result = false;
 			}
 			else
@@ -1152,7 +1152,7 @@ namespace BelnoVex
 			bool result;
 			if (!this.object_initialized)
 			{
-				this.last_error = 1;
+				this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 				result = false;
 			}
 			else
@@ -1180,7 +1180,7 @@ namespace BelnoVex
 			bool result;
 			if (!this.object_initialized)
 			{
-				this.last_error = 1;
+				this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 				result = false;
 			}
 			else
@@ -1530,7 +1530,7 @@ namespace BelnoVex
 			bool result;
 			if (!this.object_initialized)
 			{
-				this.last_error = 1;
+				this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 				result = false;
 			}
 			else
@@ -1543,7 +1543,7 @@ namespace BelnoVex
 				else
 				{
 					// After this point every public member takes its not-initialized branch and
-					// sets last_error to 1.
+					// sets last_error to SdkErrorNotAllowed.
 					this.object_initialized = false;
 					result = true;
 				}

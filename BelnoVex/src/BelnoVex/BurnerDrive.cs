@@ -12,7 +12,8 @@ namespace BelnoVex
 		
 		/// <summary>
 		/// Makes the event sink and the engine component. object_initialized is set only when the
-		/// engine handed out a component; otherwise every public member answers 1.
+		/// engine handed out a component; otherwise every public member answers
+		/// SdkErrorNotAllowed.
 		/// </summary>
 		public unsafe Burner()
 		{
@@ -54,7 +55,7 @@ namespace BelnoVex
 			DeviceInformation result;
 			if (!this.object_initialized)
 			{
-				this.last_error = 1;
+				this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 				result = null;
 			}
 			else
@@ -78,7 +79,7 @@ namespace BelnoVex
 			ExtendedDeviceInformation result;
 			if (!this.object_initialized)
 			{
-				this.last_error = 1;
+				this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 				result = null;
 			}
 			else
@@ -105,7 +106,7 @@ namespace BelnoVex
 			Capabilities result;
 			if (!this.object_initialized)
 			{
-				this.last_error = 1;
+				this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 				result = (Capabilities)0L;
 			}
 			else
@@ -133,7 +134,7 @@ namespace BelnoVex
 			ExtendedDeviceCapabilities result;
 			if (!this.object_initialized)
 			{
-				this.last_error = 1;
+				this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 				result = null;
 			}
 			else
@@ -162,7 +163,7 @@ namespace BelnoVex
 			bool result;
 			if (!this.object_initialized)
 			{
-				this.last_error = 1;
+				this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 				result = false;
 			}
 			else
@@ -189,7 +190,7 @@ namespace BelnoVex
 			int result;
 			if (!this.object_initialized)
 			{
-				this.last_error = 1;
+				this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 				result = 0;
 			}
 			else
@@ -213,7 +214,7 @@ namespace BelnoVex
 			int result;
 			if (!this.object_initialized)
 			{
-				this.last_error = 1;
+				this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 				result = 0;
 			}
 			else
@@ -237,7 +238,7 @@ namespace BelnoVex
 			Speed[] result;
 			if (!this.object_initialized)
 			{
-				this.last_error = 1;
+				this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 				result = null;
 			}
 			else
@@ -262,7 +263,7 @@ namespace BelnoVex
 			Speed[] result;
 			if (!this.object_initialized)
 			{
-				this.last_error = 1;
+				this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 				result = null;
 			}
 			else
@@ -305,7 +306,7 @@ namespace BelnoVex
 			MediumInfo result;
 			if (!this.object_initialized)
 			{
-				this.last_error = 1;
+				this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 				result = null;
 			}
 			else
@@ -329,7 +330,7 @@ namespace BelnoVex
 			SessionInfo result;
 			if (!this.object_initialized)
 			{
-				this.last_error = 1;
+				this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 				result = null;
 			}
 			else
@@ -353,7 +354,7 @@ namespace BelnoVex
 			TrackInfo result;
 			if (!this.object_initialized)
 			{
-				this.last_error = 1;
+				this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 				result = null;
 			}
 			else
@@ -380,7 +381,7 @@ namespace BelnoVex
 			DiskSession result;
 			if (!this.object_initialized)
 			{
-				this.last_error = 1;
+				this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
 				result = null;
 			}
 			else
