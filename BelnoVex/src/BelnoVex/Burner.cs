@@ -236,7 +236,8 @@ namespace BelnoVex
 		}
 		
 		/// <summary>
-		/// The getter returns the cached flag, not a value queried from the engine.
+		/// The getter returns the cached flag, not a value queried from the engine; the setter is
+		/// EnableImageDevice without its result.
 		/// </summary>
 		public unsafe bool ImageDeviceEnabled
 		{
@@ -259,18 +260,7 @@ namespace BelnoVex
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				if (!this.object_initialized)
-				{
-					this.last_error = (int)ErrorCode.SdkErrorNotAllowed;
-				}
-				else
-				{
-					this.last_error = NativeMethods.EnableImageDevice(this.pk_get_component_interface(), value);
-					if (this.last_error == 0)
-					{
-						this.imageDeviceEnabled = value;
-					}
-				}
+				this.EnableImageDevice(value);
 			}
 		}
 		
